@@ -247,9 +247,7 @@ namespace BLL
             }
             if (InputMode == ClsPub.Enum_InputMode.Add)
             {
-                // The insert has no HWHID, HWHName, HSPID or HSPName columns, so the warehouse and
-                // stock place picked while adding are only saved by a later edit.
-                oCn.RunProc("insert into  Gy_Czygl (Czybm,Czymc,Czmm,Explain,HempID,HK3UserID,HKeeperID,HKeeper,HSecManagerID,HSecManager,HDeptID,HDept)values ('"
+                oCn.RunProc("insert into  Gy_Czygl (Czybm,Czymc,Czmm,Explain,HempID,HK3UserID,HKeeperID,HKeeper,HSecManagerID,HSecManager,HDeptID,HDept,HWHID,HWHName,HSPID,HSPName)values ('"
                     + SqlText(txtCzybm.Text) + "','"
                     + SqlText(txtCzymc.Text) + "','"
                     + SqlText(ClsPub.StrToPsd(txtCzymm.Text)) + "','"
@@ -261,7 +259,11 @@ namespace BLL
                     + ClsPub.isLong(txtHSecManager.Tag).ToString() + ",'"
                     + SqlText(ClsPub.isStrNull(txtHSecManager.Text)) + "',"
                     + ClsPub.isLong(txtHDept.Tag).ToString() + ",'"
-                    + SqlText(ClsPub.isStrNull(txtHDept.Text)) + "')");
+                    + SqlText(ClsPub.isStrNull(txtHDept.Text)) + "',"
+                    + ClsPub.isLong(txtHWHID.Tag).ToString() + ",'"
+                    + SqlText(ClsPub.isStrNull(txtHWHID.Text)) + "',"
+                    + ClsPub.isLong(txtHSPID.Tag).ToString() + ",'"
+                    + SqlText(ClsPub.isStrNull(txtHSPID.Text)) + "')");
                 // The new row is read back by code to confirm the insert; RunProc's result is not
                 // checked, so this lookup is the only success test before group links are written.
                 DataSet ds = oCn.RunProcReturn("Select * from  Gy_Czygl where Czybm='" + SqlText(txtCzybm.Text) + "'", "Gy_Czygl");
@@ -328,9 +330,7 @@ namespace BLL
                 lblError.Text = "* 用户名不能为空！";
                 return false;
             }
-            // A blank password skips the match check, so an account can be added with whatever
-            // StrToPsd makes of an empty string.
-            if (txtCzymm.Text.Trim() != "" && txtCzymm.Text.Trim() != txtCzyyz.Text.Trim())
+            if (txtCzymm.Text.Trim() != txtCzyyz.Text.Trim())
             {
                 lblError.Text = "* 密码验证错误！";
                 return false;

@@ -253,6 +253,18 @@ namespace Tests
         }
 
         [Fact]
+        public void Add_SavesPickedWarehouseAndStockPlace()
+        {
+            Open();
+            Fill("W01", "仓管", "", "");
+            Pick("cmdHWHID", "成品仓");
+            Pick("cmdHSPID", "A区1排");
+            Click("cmdOK");
+            DataRow row = Row("W01");
+            Assert.Equal(new object[] { 302L, "成品仓", 401L, "A区1排" }, new[] { "HWHID", "HWHName", "HSPID", "HSPName" }.Select(s => row[s]));
+        }
+
+        [Fact]
         public void EmptiedOrCancelledPick_SavesIdZero()
         {
             Open();
@@ -308,6 +320,7 @@ namespace Tests
                 ("", "甲", "1", "1", "* 编码不能为空！"),
                 ("N01", " ", "1", "1", "* 用户名不能为空！"),
                 ("N01", "甲", "1", "2", "* 密码验证错误！"),
+                ("N01", "甲", "", "abc", "* 密码验证错误！"),
                 ("D01", "甲", "1", "1", "* 编码重复！"),
                 ("N01", "老用户", "1", "1", "* 用户名重复！"),
             };
