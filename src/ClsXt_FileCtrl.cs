@@ -1,4 +1,7 @@
 using System;
+using System.Data;
+using System.IO;
+using System.IO.Compression;
 using System.Windows.Forms;
 using Pub_Class;
 
@@ -47,13 +50,45 @@ namespace BLL
         #region 附件压缩
         public bool CompressFile(string sFilePath, string sTable, string sFieldName, long HInterID, ClsSqlHelper oCn)
         {
+            if (CompressFile(sFilePath, sZipPath => LoadUpFile(sTable, sFieldName, sZipPath, HInterID, oCn)))
+            {
+                return true;
+            }
             MessageBox.Show("压缩失败!");
             return false;
         }
         public bool CompressFile(string sFilePath, string sTable, string sFieldName, string HBillNo, string sType, ClsSqlHelper oCn)
         {
+            if (CompressFile(sFilePath, sZipPath => LoadUpFile(sTable, sFieldName, sZipPath, HBillNo, sType, oCn)))
+            {
+                return true;
+            }
             MessageBox.Show("压缩失败!");
             return false;
+        }
+
+        // Compresses the file into a temporary file and hands its path to oLoadUpFile.
+        private static bool CompressFile(string sFilePath, Func<string, bool> oLoadUpFile)
+        {
+            string sZipPath = Path.GetTempFileName();
+            try
+            {
+                using (FileStream oFile = File.OpenRead(sFilePath))
+                using (GZipStream oZip = new GZipStream(File.Create(sZipPath), CompressionMode.Compress))
+                {
+                    oFile.CopyTo(oZip);
+                }
+                return oLoadUpFile(sZipPath);
+            }
+            catch (Exception err)
+            {
+                ClsPub.sExeReturnInfo = err.Message;
+                return false;
+            }
+            finally
+            {
+                File.Delete(sZipPath);
+            }
         }
         #endregion
 
@@ -61,13 +96,40 @@ namespace BLL
         //解压缩
         public bool CompressBackFile(string sFilePath, long HInterID, ClsSqlHelper oCn)
         {
+            if (CompressBackFile(sFilePath, () => oCn.RunProcReturn("select top 1 HFile from Xt_Accessories where HInterID=@p0 order by HItemID desc", "Xt_Accessories", HInterID)))
+            {
+                return true;
+            }
             MessageBox.Show("读取数据库文件失败！");
             return false;
         }
         public bool CompressBackFile(string sFilePath, string HBillNo, string sType, ClsSqlHelper oCn)
         {
-            return false;
+            return CompressBackFile(sFilePath, () => oCn.RunProcReturn("select top 1 HFile from Xt_Accessories where HBillNo=@p0 and HBillType=@p1 order by HItemID desc", "Xt_Accessories", HBillNo, sType));
+        }
 
+        // Writes the decompressed HFile of the first row that oReadFile returns to sFilePath.
+        private static bool CompressBackFile(string sFilePath, Func<DataSet> oReadFile)
+        {
+            try
+            {
+                DataSet ds = oReadFile();
+                if (ds.Tables[0].Rows.Count == 0)
+                {
+                    return false;
+                }
+                using (GZipStream oZip = new GZipStream(new MemoryStream((byte[])ds.Tables[0].Rows[0]["HFile"]), CompressionMode.Decompress))
+                using (FileStream oFile = File.Create(sFilePath))
+                {
+                    oZip.CopyTo(oFile);
+                }
+                return true;
+            }
+            catch (Exception err)
+            {
+                ClsPub.sExeReturnInfo = err.Message;
+                return false;
+            }
         }
 
         #endregion
@@ -75,12 +137,12 @@ namespace BLL
         #region 压缩数据存储到数据库
         public bool LoadUpFile(string sTable, string sFieldName, string sPath, long HInterID, ClsSqlHelper oCn)
         {
-            return false;
+            return WriteFile("insert into " + sTable + " (HInterID," + sFieldName + ") values (@p0,@p1)", sFieldName, sPath, HInterID, oCn);
         }
 
         public bool LoadUpFile(string sTable, string sFieldName, string sPath, string HBillNo, string sType, ClsSqlHelper oCn)
         {
-            return false;
+            return WriteFile("insert into " + sTable + " (HBillNo,HBillType," + sFieldName + ") values (@p0,@p1,@p2)", sFieldName, sPath, HBillNo, sType, oCn);
         }
 
         #endregion
@@ -88,17 +150,18 @@ namespace BLL
 
         public byte[] FileToByteArray(string FilePath)
         {
-            return null;
+            return File.ReadAllBytes(FilePath);
         }
 
+        // sSQL takes the id (or bill no and type), then the file's bytes, as @p0, @p1, ...
         public bool WriteFile(string sSQL, string sFieldName, string sFileName, long HInterID, ClsSqlHelper oCn)
         {
-            return true;
+            return oCn.RunProc(sSQL, HInterID, FileToByteArray(sFileName)) == 1;
         }
 
         public bool WriteFile(string sSQL, string sFieldName, string sFileName, string HBillNo, string sType, ClsSqlHelper oCn)
         {
-            return true;
+            return oCn.RunProc(sSQL, HBillNo, sType, FileToByteArray(sFileName)) == 1;
         }
         #endregion
         public bool DeleteBill(long lngBillKey, ref string sReturn, ClsSqlHelper oCn)

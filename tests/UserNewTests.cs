@@ -15,6 +15,7 @@ namespace Tests
     public class UserNewTests : IDisposable
     {
         private readonly ClsSqlHelper oCn = new ClsSqlHelper();
+        private readonly Timer oTimer = CloseMessageBoxes();
         private Xt_UserNew oForm;
 
         public UserNewTests()
@@ -26,6 +27,16 @@ namespace Tests
         public void Dispose()
         {
             oForm.Close();
+            oTimer.Dispose();
+        }
+
+        // Closes a failure's MessageBox, so that a test fails instead of waiting for a click.
+        internal static Timer CloseMessageBoxes()
+        {
+            Timer oTimer = new Timer { Interval = 200 };
+            oTimer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(o => o.GetType().DeclaringType == typeof(MessageBox)).ToList().ForEach(o => o.Close());
+            oTimer.Start();
+            return oTimer;
         }
 
         private void Open(string sCzybm = null)
@@ -300,6 +311,9 @@ namespace Tests
             Assert.Equal(new[] { "2-仓库组", "3-财务组" }, found.Take(2).OrderBy(s => s));
             Assert.NotEqual(found[0], found[1]);
             Assert.Equal(found[0], found[2]);
+            // No match at all ends in 未找到！！ after one wrap round.
+            Box("txtHGroup").Text = "不存在";
+            Click("cmdHGroup");
         }
 
         [Fact]
