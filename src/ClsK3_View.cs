@@ -22,12 +22,6 @@ namespace DAL
         public string sWhere = "";
         public ClsK3_Model oModel = new ClsK3_Model();
 
-        // The record GetInfoByID found, the same one as oModel.
-        public ClsK3_Model omodel
-        {
-            get { return oModel; }
-        }
-
         public ClsK3_View(string sViewName, string sTitle)
         {
             this.sViewName = sViewName;

@@ -158,8 +158,8 @@ namespace BLL
                 // stored on the row.
                 if (oEmp.GetInfoByID(ClsPub.isLong(row["HEmpID"])))
                 {
-                    txtHEmpID.Text = ClsPub.isStrNull(oEmp.omodel.HName);
-                    txtHEmpID.Tag = ClsPub.isLong(oEmp.omodel.HItemID);
+                    txtHEmpID.Text = ClsPub.isStrNull(oEmp.oModel.HName);
+                    txtHEmpID.Tag = ClsPub.isLong(oEmp.oModel.HItemID);
                 }
                 else
                 {
@@ -167,8 +167,8 @@ namespace BLL
                 }
                 if (oUser.GetInfoByID(ClsPub.isLong(row["HK3UserID"])))
                 {
-                    txtHK3UserID.Text = ClsPub.isStrNull(oUser.omodel.HName);
-                    txtHK3UserID.Tag = ClsPub.isLong(oUser.omodel.HItemID);
+                    txtHK3UserID.Text = ClsPub.isStrNull(oUser.oModel.HName);
+                    txtHK3UserID.Tag = ClsPub.isLong(oUser.oModel.HItemID);
                 }
                 else
                 {
@@ -342,8 +342,11 @@ namespace BLL
                 ClsCN oCn = new ClsCN();
                 DataSet dsCode = oCn.RunProcReturn("select * from  Gy_Czygl where Czybm='" + SqlText(txtCzybm.Text) + "'", "Gy_Czygl");
                 DataSet dsName = oCn.RunProcReturn("select * from  Gy_Czygl where Czymc='" + SqlText(txtCzymc.Text) + "'", "Gy_Czygl");
-                // dsCode and dsName are used without a null check, unlike the lookups in Display
-                // and ShowData.
+                if (dsCode == null || dsName == null)
+                {
+                    MessageBox.Show("保存失败！原因：" + ClsPub.sExeReturnInfo, "提示");
+                    return false;
+                }
                 if (dsCode.Tables[0].Rows.Count != 0)
                 {
                     lblError.Text = "* 编码重复！";
