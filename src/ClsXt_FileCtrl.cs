@@ -25,7 +25,7 @@ namespace BLL
         public ClsXt_FileCtrl()
         {
             // AddBill passes this key to CreateBillID to get new attachment IDs.
-            mvarItemKey = Convert.ToString(8001);
+            mvarItemKey = "8001";
             mvarReportTitle = "单据附件";
         }
         public string MvarItemKey
@@ -223,16 +223,16 @@ namespace BLL
         {
             try
             {
-                System.Data.DataSet SA = oCn.RunProcReturn("Select * from Xt_FileList Where HInterID=" + lngBillKey, "Xt_FileList");
-                if (SA.Tables[0].Rows.Count == 0)
+                DataSet ds = oCn.RunProcReturn("Select * from Xt_FileList Where HInterID=" + lngBillKey, "Xt_FileList");
+                if (ds.Tables[0].Rows.Count == 0)
                 {
                     sReturn = "附件未找到！";
                     return false;
                 }
                 // Only HInterID and HFileName are loaded from the row. The other fields are left
                 // unchanged.
-                HInterID = ClsPub.isLong( SA.Tables[0].Rows[0]["HInterID"].ToString());
-                HFileName = ClsPub.isStrNull(SA.Tables[0].Rows[0]["HFileName"].ToString());
+                HInterID = ClsPub.isLong( ds.Tables[0].Rows[0]["HInterID"].ToString());
+                HFileName = ClsPub.isStrNull(ds.Tables[0].Rows[0]["HFileName"].ToString());
 
                 sReturn = "显示附件成功！";
                 return true;
@@ -248,22 +248,22 @@ namespace BLL
         /// <summary>
         /// 只考虑最后一张图片
         /// </summary>
-        public bool ShowBill(string lngBillKey,string sType, ref string sReturn, ClsSqlHelper oCn)
+        public bool ShowBill(string sBillNo,string sType, ref string sReturn, ClsSqlHelper oCn)
         {
             try
             {
                 // Picks the row with the highest HItemID, so when a document has several
                 // attachments only the latest one is loaded.
-                System.Data.DataSet SA = oCn.RunProcReturn("Select top 1 * from Xt_FileList Where HBillNo='"+ SqlText(lngBillKey)+"'  and HBillType='"+SqlText(sType)+"'  order by HItemID desc", "Xt_FileList");
-                if (SA.Tables[0].Rows.Count == 0)
+                DataSet ds = oCn.RunProcReturn("Select top 1 * from Xt_FileList Where HBillNo='"+ SqlText(sBillNo)+"'  and HBillType='"+SqlText(sType)+"'  order by HItemID desc", "Xt_FileList");
+                if (ds.Tables[0].Rows.Count == 0)
                 {
                     sReturn = "附件未找到！";
                     return false;
                 }
                 // Only HBillNo and HFileName are refreshed. Every other field keeps whatever value
                 // it held before.
-                HBillNo = ClsPub.isStrNull(SA.Tables[0].Rows[0]["HBillNo"].ToString());
-                HFileName = ClsPub.isStrNull(SA.Tables[0].Rows[0]["HFileName"].ToString());
+                HBillNo = ClsPub.isStrNull(ds.Tables[0].Rows[0]["HBillNo"].ToString());
+                HFileName = ClsPub.isStrNull(ds.Tables[0].Rows[0]["HFileName"].ToString());
 
                 sReturn = "显示附件成功！";
                 return true;
