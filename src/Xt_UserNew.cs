@@ -12,11 +12,11 @@ namespace BLL
         public ClsPub.Enum_InputMode InputMode;
         public string Czybm;
         /// <summary>
-        /// Index where the next role search in LbNo starts; notNull records whether the current
+        /// Index where the next role search in LbNo starts; bFound records whether the current
         /// pass found anything, so the search can wrap round once.
         /// </summary>
-        public int i = 0;
-        public bool notNull = false;
+        public int iFindStart = 0;
+        public bool bFound = false;
 
         public Xt_UserNew()
         {
@@ -415,29 +415,29 @@ namespace BLL
         }
 
         /// <summary>
-        /// Search resumes at index i, one past the last hit, so repeated clicks step through the
+        /// Search resumes at iFindStart, one past the last hit, so repeated clicks step through the
         /// matches. On reaching the end after at least one hit it resets and recurses once to wrap
-        /// round; with no hit at all it reports not found. The recursion ends because notNull is
+        /// round; with no hit at all it reports not found. The recursion ends because bFound is
         /// false on the second pass.
         /// </summary>
         private void cmdHGroup_Click(object sender, EventArgs e)
         {
             string sFind = txtHGroup.Text.Trim();
             // An empty search text matches every item, because IndexOf("") returns 0.
-            for (int j = i; j < LbNo.Items.Count; j++)
+            for (int j = iFindStart; j < LbNo.Items.Count; j++)
             {
                 if (LbNo.Items[j].ToString().IndexOf(sFind) != -1)
                 {
                     LbNo.SelectedIndex = j;
-                    i = j + 1;
-                    notNull = true;
+                    iFindStart = j + 1;
+                    bFound = true;
                     return;
                 }
             }
-            if (notNull)
+            if (bFound)
             {
-                i = 0;
-                notNull = false;
+                iFindStart = 0;
+                bFound = false;
                 cmdHGroup_Click(sender, e);
             }
             else
